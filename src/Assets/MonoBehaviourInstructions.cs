@@ -1,0 +1,34 @@
+using UnityEngine;
+
+public class Instructions: MonoBehaviour {
+
+		public GameObject instructions;
+		
+		
+	
+    
+
+		void Start () {
+		
+		}
+		
+		// Update is called once per frame
+		void Update () {
+		
+		}
+		
+		 void OnTriggerStay(Collider pov)
+	{
+		instructions.SetActive(true);
+		
+
+	}
+	
+		void OnTriggerExit(Collider pov)
+	{
+	instructions.SetActive(false);
+	
+
+	}
+		
+}

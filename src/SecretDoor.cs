@@ -1,0 +1,41 @@
+using UnityEngine;
+
+public class SecretDoor : MonoBehaviour {
+
+public bool inrange = false;
+public GameObject pov;
+public Animator anim;
+ public bool played;
+ 
+	
+	void OnTriggerStay(Collider pov)
+	{
+     inrange = true;
+	}
+     
+     	void OnTriggerExit(Collider pov)
+	{
+     inrange = false;
+	}
+
+
+	// Use this for initialization
+	void Start () {
+		
+	}
+	
+	// Update is called once per frame
+	void Update () {
+		if (inrange == true)
+		{
+		 if (Input.GetKeyDown(KeyCode.E))
+		    if (played == false)
+			{
+		    anim.SetBool("opendoor", true);
+            AudioSource Play_WORK_GUN = GetComponent<AudioSource>();
+            Play_WORK_GUN.Play();
+            played = true;
+             }
+	}
+	}
+}
