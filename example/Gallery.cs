@@ -44,7 +44,7 @@ public class Gallery
 		visitors[guys.Length] = Trigger("Guy4", 12, 6, "dialogue", dialogue, "panel", panel, "person1", Thing("Guy4 person1", false),
 			"person2", Thing("Guy4 person2", false), "person3", Thing("Guy4 person3", false));
 		foreach (Component visitor in visitors)
-			visitor.gameObject.AddComponent<LookAtCameraYonly>().cameraToLookAt = camera;
+			Wire(visitor.gameObject.AddComponent(Script("LookAtCameraY")), "cameraToLookAt", camera);
 
 		SecretDoor door = (SecretDoor)Trigger("SecretDoor", -8, -6);
 		door.anim = door.gameObject.AddComponent<Animator>();
@@ -54,7 +54,7 @@ public class Gallery
 			Wire(area, "light" + i, Thing("light" + i, false));
 		for (int i = 1; i <= 4; i++)
 			Wire(area, "light" + i + "b", Thing("light" + i + "b", true));
-		Trigger("Instructions", 0, -6, "instructions", Thing("instructions", false));
+		Trigger("MonoBehaviourInstructions", 0, -6, "instructions", Thing("instructions", false)).gameObject.name = "Instructions";
 		Trigger("test", 0, -12);
 
 		GameObject music = new GameObject("Playlist");
@@ -72,15 +72,21 @@ public class Gallery
 		return o;
 	}
 
-	// A trigger at its own place, with the script of its name and that script's fields set.
+	// A trigger at its own place, with the script file of its name and that script's fields set.
 	static Component Trigger(string name, float x, float z, params object[] fields)
 	{
 		GameObject o = new GameObject(name);
 		o.transform.position = new Vector3(x, 0, z);
-		Component script = o.AddComponent(typeof(Guy1).Assembly.GetType(name));
+		Component script = o.AddComponent(Script(name));
 		for (int i = 0; i < fields.Length; i += 2)
 			Wire(script, (string)fields[i], fields[i + 1]);
 		return script;
+	}
+
+	// A scene holds a script by its file; Unity adds the class of the file's name.
+	static Type Script(string file)
+	{
+		return typeof(Guy1).Assembly.GetType(file);
 	}
 
 	static void Wire(Component script, string field, object value)

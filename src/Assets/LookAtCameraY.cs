@@ -11,3 +11,5 @@ public class LookAtCameraYonly : MonoBehaviour {
     transform.LookAt(cameraToLookAt.transform.position - v); 
     }
 }
+
+public class LookAtCameraY : LookAtCameraYonly {}

@@ -32,3 +32,5 @@ public class Instructions: MonoBehaviour {
 	}
 		
 }
+
+public class MonoBehaviourInstructions: Instructions {}

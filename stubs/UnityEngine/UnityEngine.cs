@@ -66,12 +66,14 @@ namespace UnityEngine
 			return null;
 		}
 
-		// Calls the method of that name on each MonoBehaviour of the object.
+		// Calls the method of that name on each MonoBehaviour of the object, private ones of its base classes too.
 		public void SendMessage(string methodName, object value)
 		{
 			foreach (Component component in components)
 			{
-				MethodInfo method = component.GetType().GetMethod(methodName, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
+				MethodInfo method = null;
+				for (Type type = component.GetType(); method == null && type != null; type = type.BaseType)
+					method = type.GetMethod(methodName, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
 				if (component is MonoBehaviour && method != null)
 					method.Invoke(component, method.GetParameters().Length == 0 ? null : new object[] { value });
 			}
