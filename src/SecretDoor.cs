@@ -32,8 +32,7 @@ public Animator anim;
 		    if (played == false)
 			{
 		    anim.SetBool("opendoor", true);
-            AudioSource Play_WORK_GUN = GetComponent<AudioSource>();
-            Play_WORK_GUN.Play();
+            GetComponent<AudioSource>().Play();
             played = true;
              }
 	}
