@@ -10,7 +10,7 @@ public class Guy4 : MonoBehaviour {
 	public GameObject person3 = null;
 	public GameObject pov;
 
-	public int conversation = (0);
+	public int conversation = 0;
 	
 	 void OnTriggerStay(Collider pov)
 	{

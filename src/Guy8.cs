@@ -7,7 +7,7 @@ public class Guy8 : MonoBehaviour {
 	public GameObject panel = null;
 	public GameObject person = null;
 	public GameObject pov;
-	public int conversation = (0);
+	public int conversation = 0;
 	
 	
 	     void OnTriggerStay(Collider pov)
